@@ -6,17 +6,26 @@ internal class CallInfo
 {
 	//##########################################################
 	private int						id;
-	/// <summary>
-	/// Fields other than progress and type are never assigned in this class, so they keep their
-	/// defaults: null strings, zero numbers and DateTime.MinValue.
-	/// </summary>
 	private string					sender;
 	private string					target;
+	private string					displayName;
 	private DateTime				time;
 	private int						duration;
 	//##########################################################	
 	private SKYPEAPILib.SkypeCallProgress	callProgress;
 	private SKYPEAPILib.SkypeCallType		callDirection;
+	//##########################################################
+	public CallInfo( int id, string sender, string target, string displayName, DateTime time, int duration, SKYPEAPILib.SkypeCallProgress progress, SKYPEAPILib.SkypeCallType type )
+	{
+		this.id = id;
+		this.sender = sender;
+		this.target = target;
+		this.displayName = displayName;
+		this.time = time;
+		this.duration = duration;
+		this.callProgress = progress;
+		this.callDirection = type;
+	}
 	//##########################################################
 	public int ID
 	{ get {return id;}}
@@ -26,6 +35,20 @@ internal class CallInfo
 	//##########################################################
 	public string Target
 	{ get {return target;}}
+	//##########################################################
+	public string DisplayName
+	{ get {return displayName;}}
+	//##########################################################
+	public string Handle
+	{
+		// The other party: the sender of an incoming call, the target otherwise.
+		get
+		{
+			bool incoming = callDirection == SKYPEAPILib.SkypeCallType.cltIncomingPSTN
+				|| callDirection == SKYPEAPILib.SkypeCallType.cltIncomingP2P;
+			return incoming ? sender : target;
+		}
+	}
 	//##########################################################
 	public DateTime Time
 	{ get {return time;}}

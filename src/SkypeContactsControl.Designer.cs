@@ -30,13 +30,35 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
     private System.Windows.Forms.ListBox listHistory;
     private System.Windows.Forms.Panel pnHistory;
     private System.Windows.Forms.ImageList statusImages;
+    private System.Windows.Forms.Button fn;
+    private System.Windows.Forms.Button fo;
+    private System.Windows.Forms.Button dj;
+    private System.Windows.Forms.Button di;
+    private System.Windows.Forms.Button dh;
+    private System.Windows.Forms.Button dg;
+    private System.Windows.Forms.Button df;
+    private System.Windows.Forms.Button de;
+    private System.Windows.Forms.Button dr;
+    private System.Windows.Forms.Button dq;
+    private System.Windows.Forms.Button dp;
+    private System.Windows.Forms.Button dn;
+    private System.Windows.Forms.Button dm;
+    private System.Windows.Forms.Button dl;
+    private System.Windows.Forms.Button fr;
+    private System.Windows.Forms.Button fm;
+    private System.Windows.Forms.Button fk;
+    private System.Windows.Forms.Button bx;
+    private System.Windows.Forms.Button fp;
+    private System.Windows.Forms.Button cb;
+    private System.Windows.Forms.Button fq;
 
     public SkypeContactsControl()
     {
         // This call is required by the Windows.Forms Designer.
         InitializeComponent();
 
-        imageCache = new SkypeImageCache(this);
+        imageCache = SkypeImageCache.Instance;
+        imageCache.Initialize(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location));
 
         instance = this;
 

@@ -807,7 +807,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 		itemRect.Offset(24, 0);
 
         string name = (call.DisplayName.Length == 0 ? call.Handle : call.DisplayName);
-        string date = call.Timestamp.ToString("M/d/yyyy h:mm tt");
+        string date = call.Time.ToString("M/d/yyyy h:mm tt");
         
 		string today = DateTime.Today.ToString("M/d/yyyy");
         string yesterday = DateTime.Today.AddDays(-1).ToString("M/d/yyyy");
