@@ -533,6 +533,8 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 			// reads the updated SortRank.
 			listContacts.Items.RemoveAt(index);
 			listContacts.Items.Insert(index, entry);
+			// Mono keeps an item's measured height until Refresh, even across the re-insert.
+			listContacts.Refresh();
 
 			// Re-inserting drops the selection on that index, so a selected item has it restored
 			// here.
