@@ -376,9 +376,9 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 		{
 			// For example, "USER bob BUDDYSTATUS 3" gives a status of 3 and a handle of "bob".
 			// Text that does not parse is ignored by the empty catch.
-			string value = message.Substring(statusPos + "BUDDYSTATUS ".Length).Trim();
 			try
 			{
+				string value = message.Substring(statusPos + "BUDDYSTATUS ".Length).Trim();
 				int status = Convert.ToInt32(value);
 
 				// The handle is cut from the text that ends one character before "BUDDYSTATUS",
@@ -980,7 +980,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 			Rectangle bounds = e.Bounds;
 			e.Graphics.FillRectangle(answering ? new SolidBrush(Color.Green) : controlBrush, bounds);
 
-			StringFormat format = StringFormat.GenericDefault;
+			StringFormat format = new StringFormat(StringFormat.GenericDefault);
 			format.LineAlignment = StringAlignment.Center;
 			e.Graphics.DrawString(sbpMessage.Text, e.Font, new SolidBrush(answering ? Color.White: Color.Black), bounds, format);
 		}
@@ -1036,7 +1036,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 
 	private void DrawDoNotDisturbItem(object sender, DrawItemEventArgs e)
 	{
-		DrawStatusMenuItem(e, "Do Not Distrub", 4);
+		DrawStatusMenuItem(e, "Do Not Disturb", 4);
 	}
 
 	private void DrawInvisibleItem(object sender, DrawItemEventArgs e)
