@@ -162,7 +162,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 		this.ctxCall.Text = "Call";
 		this.ctxCall.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.ctxMenuItem_DrawItem);
 		this.ctxCall.MeasureItem += new System.Windows.Forms.MeasureItemEventHandler(this.ctxMenuItem_MeasureItem);
-		this.ctxCall.Click += new System.EventHandler(this.Resume_Click);
+		this.ctxCall.Click += new System.EventHandler(this.btnCall_Click);
 		// 
 		// ctxHold
 		// 

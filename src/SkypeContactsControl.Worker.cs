@@ -12,6 +12,8 @@ public partial class SkypeContactsControl
 {
 	// The statuses as the status menu names them, in the order of SkypeOnlineStatus.
 	private static readonly string[] statusNames = { "Offline", "Online", "Away", "Not Available", "Do Not Disturb", "Invisible", "Skype Me" };
+	// What the status bar says of a call, in the order of SkypeCallProgress.
+	private static readonly string[] callMessages = { "Call ended", "Ringing", "Call in progress", "Call on hold" };
 
 	private Thread worker;
 	private SkypeAPI skype;
@@ -49,9 +51,11 @@ public partial class SkypeContactsControl
 		skype.UserStatus += delegate(User user, SkypeOnlineStatus status) { Post(delegate { OnUserStatusChanged(ToSkypeUser(user), status); }); };
 		skype.Notify += delegate(string message) { Post(delegate { HandleBuddyStatus(message); }); };
 		skype.Error += delegate(int code, string message) { Post(delegate { ShowError(code, message); }); };
+		skype.CallStatus += new CallStatusHandler(OnCallStatus);
 		skype.Attach();
 
-		WaitHandle[] events = { stopEvent, refreshEvent, statusEvent, removeEvent, clearHistoryEvent, inviteEvent };
+		WaitHandle[] events = { stopEvent, refreshEvent, statusEvent, removeEvent, clearHistoryEvent, inviteEvent,
+			callEvent, conferenceEvent, hangUpEvent, holdEvent, resumeEvent, answerEvent, infoEvent };
 		while (true)
 		{
 			switch (WaitHandle.WaitAny(events))
@@ -82,6 +86,28 @@ public partial class SkypeContactsControl
 				case 5:
 					User user = skype.GetUser(GetInviteTarget());
 					Post(delegate { AddContact(ToSkypeUser(user)); });
+					break;
+				case 6:
+					PlaceCall(GetCallTarget());
+					break;
+				case 7:
+					PlaceCall(string.Join(", ", GetConferenceHandles()));
+					break;
+				case 8:
+					skype.Hangup();
+					break;
+				case 9:
+					skype.Hold();
+					break;
+				case 10:
+					skype.Resume();
+					break;
+				case 11:
+					skype.Answer();
+					break;
+				case 12:
+					foreach (string handle in GetSelectedHandles())
+						skype.OpenUserInfo(handle);
 					break;
 			}
 		}
@@ -127,6 +153,43 @@ public partial class SkypeContactsControl
 		{
 			ClearLists();
 			PopulateLists(status, statusNames[(int)status], (UserEntry[])contacts.ToArray(typeof(UserEntry)), (string[])names.ToArray(typeof(string)), history);
+			UpdateControls();
+		});
+	}
+
+	private void PlaceCall(string targets)
+	{
+		SetCallPending(true);
+		SetHangUpAllowed(true);
+		Post(delegate
+		{
+			sbpMessage.Text = "Calling " + targets;
+			UpdateControls();
+		});
+		if (skype.PlaceCall(targets) == null)
+		{
+			SetCallPending(false);
+			SetHangUpAllowed(false);
+			Post(new MethodInvoker(UpdateControls));
+		}
+	}
+
+	private void OnCallStatus(Call call, SkypeCallProgress progress)
+	{
+		bool incoming = call.Type == SkypeCallType.cltIncomingPSTN || call.Type == SkypeCallType.cltIncomingP2P;
+		bool answering = incoming && progress == SkypeCallProgress.prgRinging;
+		string caller = call.PartnerDisplayName.Length > 0 ? call.PartnerDisplayName : call.Sender;
+		string message = answering ? "Click to answer " + caller : callMessages[(int)progress];
+		bool live = progress != SkypeCallProgress.prgFinished && !answering;
+		SetCallPending(live);
+		SetHangUpAllowed(live);
+
+		CallInfo[] history = LoadHistory();
+		Post(delegate
+		{
+			sbpMessage.Text = message;
+			listHistory.Items.Clear();
+			listHistory.Items.AddRange(history);
 			UpdateControls();
 		});
 	}

@@ -1149,7 +1149,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 
 	private void ctxEndCall_Click(object sender, System.EventArgs e)
 	{
-		RemoveSelectedContacts();
+		btnHangUp_Click(sender, e);
 	}
 
 	private void ctxMenuItem_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)

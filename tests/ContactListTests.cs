@@ -14,15 +14,6 @@ public class ContactListTests : ControlFixture
 		return new SkypeUser(handle, name, name, "", SkypeOnlineStatus.olsOnline);
 	}
 
-	void Select(params int[] indices)
-	{
-		contacts.ClearSelected();
-		foreach (int index in indices)
-			contacts.SetSelected(index, true);
-		control.SyncSelection();
-		Application.DoEvents();
-	}
-
 	[Fact]
 	public void ContactsAreSortedSelectedExpandedAndRemoved()
 	{

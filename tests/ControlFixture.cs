@@ -38,6 +38,15 @@ public abstract class ControlFixture : IDisposable
 		form.Dispose();
 	}
 
+	protected void Select(params int[] indices)
+	{
+		contacts.ClearSelected();
+		foreach (int index in indices)
+			contacts.SetSelected(index, true);
+		control.SyncSelection();
+		Application.DoEvents();
+	}
+
 	protected Control Find(string name)
 	{
 		return control.Controls.Find(name, true)[0];

@@ -6,13 +6,14 @@ using Xunit;
 
 public class SkypeTests : ControlFixture
 {
-	public SkypeTests() : base(string.Join("\n",
-		"ME|me|ONLINE",
-		"FRIEND|zoe|Zoe Adams|Zoe|nz New Zealand|ONLINE",
-		"FRIEND|bob|Bob Brown|Bob|us United States|AWAY",
-		"FRIEND|amy||amy||OFFLINE",
-		"CALL|bob|cltOutgoingP2P|2026-12-01 10:00|60",
-		"CALL|+123|cltIncomingPSTN|2026-11-30 10:00|30"))
+	public const string State = "ME|me|ONLINE\n" +
+		"FRIEND|zoe|Zoe Adams|Zoe|nz New Zealand|ONLINE\n" +
+		"FRIEND|bob|Bob Brown|Bob|us United States|AWAY\n" +
+		"FRIEND|amy||amy||OFFLINE\n" +
+		"CALL|bob|cltOutgoingP2P|2026-12-01 10:00|60\n" +
+		"CALL|+123|cltIncomingPSTN|2026-11-30 10:00|30";
+
+	public SkypeTests() : base(State)
 	{
 	}
 

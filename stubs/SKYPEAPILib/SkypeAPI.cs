@@ -52,6 +52,7 @@ namespace SKYPEAPILib
 	public delegate void UserStatusHandler(User user, SkypeOnlineStatus status);
 	public delegate void NotifyHandler(string notification);
 	public delegate void ErrorHandler(int code, string description);
+	public delegate void CallStatusHandler(Call call, SkypeCallProgress status);
 
 	public class User
 	{
@@ -86,6 +87,7 @@ namespace SKYPEAPILib
 		public event UserStatusHandler UserStatus;
 		public event NotifyHandler Notify;
 		public event ErrorHandler Error;
+		public event CallStatusHandler CallStatus;
 
 		private string handle;
 		private SkypeOnlineStatus status;
@@ -211,6 +213,70 @@ namespace SKYPEAPILib
 			lock (this) calls.Clear();
 		}
 
+		// A friend's handle is a P2P call, "+" and digits a PSTN call, several handles a conference.
+		public Call PlaceCall(string targets)
+		{
+			Command("CALL " + targets);
+			string[] parties = targets.Split(',');
+			foreach (string target in parties)
+			{
+				string party = target.Trim();
+				bool number = parties.Length == 1 && party.Length > 1 && party[0] == '+'
+					&& party.Substring(1).Trim("0123456789".ToCharArray()).Length == 0;
+				if (!number && FindFriend(party) == null)
+				{
+					Error(1, "Cannot call " + party);
+					return null;
+				}
+			}
+			bool pstn = targets.StartsWith("+");
+			Call call = AddCall(targets, pstn ? SkypeCallType.cltOutgoingPSTN : SkypeCallType.cltOutgoingP2P, DateTime.Now, 0, SkypeCallProgress.prgInProgress);
+			CallStatus(call, call.Progress);
+			return call;
+		}
+
+		// Moves the newest call that is in one of the given states to the new one.
+		private void Alter(string command, SkypeCallProgress progress, params SkypeCallProgress[] from)
+		{
+			Command(command);
+			Call call = null;
+			lock (this)
+				foreach (Call each in calls)
+					if (Array.IndexOf(from, each.Progress) != -1)
+						call = each;
+			if (call == null)
+				return;
+			call.Progress = progress;
+			if (progress == SkypeCallProgress.prgFinished)
+				call.Duration = (int)(DateTime.Now - call.Time).TotalSeconds;
+			CallStatus(call, progress);
+		}
+
+		public void Hangup()
+		{
+			Alter("HANGUP", SkypeCallProgress.prgFinished, SkypeCallProgress.prgRinging, SkypeCallProgress.prgInProgress, SkypeCallProgress.prgOnHold);
+		}
+
+		public void Hold()
+		{
+			Alter("HOLD", SkypeCallProgress.prgOnHold, SkypeCallProgress.prgInProgress);
+		}
+
+		public void Resume()
+		{
+			Alter("RESUME", SkypeCallProgress.prgInProgress, SkypeCallProgress.prgOnHold);
+		}
+
+		public void Answer()
+		{
+			Alter("ANSWER", SkypeCallProgress.prgInProgress, SkypeCallProgress.prgRinging);
+		}
+
+		public void OpenUserInfo(string handle)
+		{
+			Command("OPEN USERINFO " + handle);
+		}
+
 		// A notification as the client pushes it, in Skype's text form.
 		public void Push(string line)
 		{
@@ -228,6 +294,12 @@ namespace SKYPEAPILib
 				if (words.Length > 3 && words[3] == "3" && FindFriend(words[1]) == null)
 					lock (this) friends.Add(new User(words[1], words[1], words[1], "", SkypeOnlineStatus.olsOffline));
 				Notify(line);
+			}
+			else if (words[0] == "CALL" && words[2] == "RINGING")
+			{
+				Call call = AddCall(words[1], words[1].StartsWith("+") ? SkypeCallType.cltIncomingPSTN : SkypeCallType.cltIncomingP2P,
+					DateTime.Now, 0, SkypeCallProgress.prgRinging);
+				CallStatus(call, call.Progress);
 			}
 		}
 	}
