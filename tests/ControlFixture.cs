@@ -31,6 +31,7 @@ public abstract class ControlFixture : IDisposable
 		statusBar = (StatusBar)Find("statusBar");
 		WaitFor(() => statusBar.Panels[0].Text.Length > 0);
 		skype = (SkypeAPI)Field("skype");
+		File.Delete(path);
 	}
 
 	public void Dispose()
