@@ -362,6 +362,8 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 
 		// Each row is drawn into an off-screen bitmap and copied in one step to avoid flicker.
 		e.Graphics.DrawImage(bitmap, e.Bounds.Left, e.Bounds.Top);
+		graphics.Dispose();
+		bitmap.Dispose();
 	}
 	private static void HandleBuddyStatus(string message)
 	{
@@ -848,6 +850,8 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
         }
 
 		e.Graphics.DrawImage(bitmap, e.Bounds.Left, e.Bounds.Top);
+		graphics.Dispose();
+		bitmap.Dispose();
 	}
 	private void cbNames_KeyDown(object sender, KeyEventArgs e)
 	{
@@ -969,7 +973,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 			e.Graphics.DrawImage(statusImage, bounds.Left, bounds.Top);
 
 			bounds.Offset(18, 0);
-			e.Graphics.DrawString(sbpStatus.Text, e.Font, new SolidBrush(Color.Black), bounds);
+			e.Graphics.DrawString(sbpStatus.Text, e.Font, TextBrush, bounds);
 		}
 		else
 		{
@@ -978,11 +982,12 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 			bool answering = (sbpMessage.Text.IndexOf("Click to answer") != -1);
 
 			Rectangle bounds = e.Bounds;
-			e.Graphics.FillRectangle(answering ? new SolidBrush(Color.Green) : controlBrush, bounds);
+			e.Graphics.FillRectangle(answering ? Brushes.Green : controlBrush, bounds);
 
 			StringFormat format = new StringFormat(StringFormat.GenericDefault);
 			format.LineAlignment = StringAlignment.Center;
-			e.Graphics.DrawString(sbpMessage.Text, e.Font, new SolidBrush(answering ? Color.White: Color.Black), bounds, format);
+			e.Graphics.DrawString(sbpMessage.Text, e.Font, answering ? WhiteBrush : TextBrush, bounds, format);
+			format.Dispose();
 		}
 	}
 	private void DrawStatusMenuItem(DrawItemEventArgs e, string text, int imageIndex)
@@ -1002,12 +1007,14 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 			itemRect.Offset(18, 2);
 		}
 
-		graphics.DrawString(text, e.Font, new SolidBrush(Color.Black), itemRect.Left, itemRect.Top);
+		graphics.DrawString(text, e.Font, TextBrush, itemRect.Left, itemRect.Top);
 
 		if ((e.State & DrawItemState.Focus) == DrawItemState.Focus)
 			ControlPaint.DrawFocusRectangle(graphics, new Rectangle(0, 0, e.Bounds.Width, e.Bounds.Height));
 
 		e.Graphics.DrawImage(bitmap, e.Bounds.Left, e.Bounds.Top);
+		graphics.Dispose();
+		bitmap.Dispose();
 	}
 	private void DrawOfflineItem(object sender, DrawItemEventArgs e)
 	{

@@ -51,7 +51,7 @@ public class SkypeImageCache
 	/// </summary>
 	internal void Save()
 	{
-		// Save failures are only traced, so the caller gets no signal that settings were not
+		// Save failures are traced and thrown on, so the caller learns that settings were not
 		// written.
 		try
 		{
@@ -60,6 +60,7 @@ public class SkypeImageCache
 		catch (Exception ex)
 		{
 			Trace.WriteLine(ex.Message);
+			throw;
 		}
 	}
 
