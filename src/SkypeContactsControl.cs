@@ -501,38 +501,38 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 		if (e.Index == -1) return;
 
 		UserEntry entry = (UserEntry)listContacts.Items[e.Index];
-		// The row height comes from SortRank, which UpdateItemLayout sets to ExpandedItemHeight or
+		// The row height comes from ItemHeight, which UpdateItemLayout sets to ExpandedItemHeight or
 		// CollapsedItemHeight.
-		e.ItemHeight = entry.SortRank;
+		e.ItemHeight = entry.ItemHeight;
 	}
 	private void UpdateItemLayout(int index, bool selected, bool multi)
 	{
 		if (index < 0) return;
 		UserEntry entry = (UserEntry)listContacts.Items[index];
 
-		// IsPinned and IsAuthorized cache the last selected and multi state used for layout. An
+		// IsSelected and IsMultiSelect cache the last selected and multi state used for layout. An
 		// unchanged pair means nothing to redo.
-		if (entry.IsPinned == selected && entry.IsAuthorized == multi) return;
+		if (entry.IsSelected == selected && entry.IsMultiSelect == multi) return;
 
-		int oldHeight = entry.SortRank;
+		int oldHeight = entry.ItemHeight;
 		// Only a single selected item gets the tall row that has room for details. Everything else
 		// gets the short row: 48 against 16 pixels.
 		int newHeight = (selected && !multi ? SkypeContactsControl.ExpandedItemHeight : SkypeContactsControl.CollapsedItemHeight);
 
 		listContacts.BeginUpdate();
 
-		entry.IsPinned = selected;
-		entry.IsAuthorized = multi;
+		entry.IsSelected = selected;
+		entry.IsMultiSelect = multi;
 
 		if (oldHeight != newHeight)
 		{
-			entry.SortRank = newHeight;
+			entry.ItemHeight = newHeight;
             // Window updates are locked while the item is removed and re-inserted. This is the
             // only way the list box picks up the new height from MeasureItem.
             LockWindowUpdate(Handle);
 
 			// The entry is removed and re-inserted at the same index so MeasureItem runs again and
-			// reads the updated SortRank.
+			// reads the updated ItemHeight.
 			listContacts.Items.RemoveAt(index);
 			listContacts.Items.Insert(index, entry);
 			// Mono keeps an item's measured height until Refresh, even across the re-insert.
@@ -607,7 +607,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 
 				// An item is re-laid out when its selected state changed. A selected item is also
 				// re-laid out when it switched between single and multi selection.
-				if (entry.IsPinned != isSelected || entry.IsPinned && entry.IsAuthorized != multi)
+				if (entry.IsSelected != isSelected || entry.IsSelected && entry.IsMultiSelect != multi)
 				{
 					if (!updating)
 					{

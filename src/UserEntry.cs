@@ -10,13 +10,13 @@ internal class UserEntry
 	//##########################################################
 	private string		country = "";
 	//##########################################################	
-	private bool		ispinned = false;
-	private bool		isauthorized = false;
+	private bool		isselected = false;
+	private bool		ismultiselect = false;
 	/// <summary>
-	/// Sort rank starts equal to SkypeContactsControl.CollapsedItemHeight rather than zero, so a
-	/// new entry carries that value until a caller sets it.
+	/// The row height starts at SkypeContactsControl.CollapsedItemHeight, so a new entry carries
+	/// that value until a caller sets it.
 	/// </summary>
-	private int			sortrank = SkypeContactsControl.CollapsedItemHeight;
+	private int			itemheight = SkypeContactsControl.CollapsedItemHeight;
 	private SKYPEAPILib.SkypeOnlineStatus onlinestatus = default(SKYPEAPILib.SkypeOnlineStatus);
 	
 	//##########################################################
@@ -45,22 +45,22 @@ internal class UserEntry
 	public string FullName
 	{ get {return fullName;}}
 	//##########################################################
-	public bool IsPinned
+	public bool IsSelected
 	{ 
-		get {return ispinned;}
-		set {ispinned = value;}
+		get {return isselected;}
+		set {isselected = value;}
 	}
 	//##########################################################
-	public bool IsAuthorized
+	public bool IsMultiSelect
 	{ 
-		get {return isauthorized;}
-		set {isauthorized = value;}
+		get {return ismultiselect;}
+		set {ismultiselect = value;}
 	}
 	//##########################################################
-	public int SortRank
+	public int ItemHeight
 	{ 
-		get {return sortrank;}
-		set {sortrank = value;}
+		get {return itemheight;}
+		set {itemheight = value;}
 	}
 	//##########################################################
 	public SKYPEAPILib.SkypeOnlineStatus OnlineStatus
