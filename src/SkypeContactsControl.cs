@@ -394,8 +394,7 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 					||
 					status == 3)
 				{
-					SkypeContactsControl control = instance;
-					control.UpdateBuddyStatus(handle, status);
+					instance.UpdateBuddyStatus(handle, status);
 				}
 			}
 			catch (Exception)
@@ -461,40 +460,40 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 
 		if (attached)
 		{
-			this.SetEnabled((Control)fo, IsHangUpAllowed());
+			this.SetEnabled(fo, IsHangUpAllowed());
 			// Call is enabled in dial mode when number text exists, or outside dial mode when a
 			// contact is selected. It is never enabled while a call is pending.
-			this.SetEnabled((Control)fn, !IsCallPending() && (IsDialMode() && (cbNames.Text.Length > 0) || (!IsDialMode() && hasSelection)));
+			this.SetEnabled(fn, !IsCallPending() && (IsDialMode() && (cbNames.Text.Length > 0) || (!IsDialMode() && hasSelection)));
 		}
 		else
 		{
-			this.SetEnabled((Control)fo, false);
-			this.SetEnabled((Control)fn, false);
+			this.SetEnabled(fo, false);
+			this.SetEnabled(fn, false);
 		}
 
-		this.SetEnabled((Control)statusBar, attached);
-		this.SetEnabled((Control)bx, attached);
-		this.SetEnabled((Control)listContacts, attached);
-		this.SetEnabled((Control)cbNames, attached);
-		this.SetEnabled((Control)fp, attached);
-		this.SetEnabled((Control)dj, attached);
-		this.SetEnabled((Control)di, attached);
-		this.SetEnabled((Control)dh, attached);
-		this.SetEnabled((Control)dg, attached);
-		this.SetEnabled((Control)df, attached);
-		this.SetEnabled((Control)de, attached);
-		this.SetEnabled((Control)dr, attached);
-		this.SetEnabled((Control)dq, attached);
-		this.SetEnabled((Control)dp, attached);
-		this.SetEnabled((Control)dn, attached);
-		this.SetEnabled((Control)dm, attached);
-		this.SetEnabled((Control)dl, attached);
-		this.SetEnabled((Control)cb, attached);
-		this.SetEnabled((Control)fq, attached);
+		this.SetEnabled(statusBar, attached);
+		this.SetEnabled(bx, attached);
+		this.SetEnabled(listContacts, attached);
+		this.SetEnabled(cbNames, attached);
+		this.SetEnabled(fp, attached);
+		this.SetEnabled(dj, attached);
+		this.SetEnabled(di, attached);
+		this.SetEnabled(dh, attached);
+		this.SetEnabled(dg, attached);
+		this.SetEnabled(df, attached);
+		this.SetEnabled(de, attached);
+		this.SetEnabled(dr, attached);
+		this.SetEnabled(dq, attached);
+		this.SetEnabled(dp, attached);
+		this.SetEnabled(dn, attached);
+		this.SetEnabled(dm, attached);
+		this.SetEnabled(dl, attached);
+		this.SetEnabled(cb, attached);
+		this.SetEnabled(fq, attached);
 
-		this.SetEnabled((Control)fr, hasSelection);
-		this.SetEnabled((Control)fm, hasSelection);
-		this.SetEnabled((Control)fk, hasSelection);
+		this.SetEnabled(fr, hasSelection);
+		this.SetEnabled(fm, hasSelection);
+		this.SetEnabled(fk, hasSelection);
 	}
 	private void listContacts_MeasureItem(object sender, System.Windows.Forms.MeasureItemEventArgs e)
 	{
