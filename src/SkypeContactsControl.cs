@@ -1111,13 +1111,13 @@ public partial class SkypeContactsControl : System.Windows.Forms.UserControl
 	{
 		// The selection count is taken from the native list box window, so this needs a created
 		// handle.
-		return SendMessage(listBox.Handle, 400, 0, new IntPtr(0));
+		return SendMessage(listBox.Handle, 400, 0, IntPtr.Zero);
 	}
 	public static int[] GetSelectedIndices(System.Windows.Forms.ListBox listBox)
 	{
 		// The count from this message sizes both the buffer and the result array. A count of zero
 		// returns an empty array without allocating anything.
-		int count = SendMessage(listBox.Handle, 400, 0, new IntPtr(0));
+		int count = SendMessage(listBox.Handle, 400, 0, IntPtr.Zero);
 		if (count == 0) return new int[]{};
 
 		// The buffer holds one 4-byte int per selected index. For example, 3 selected items need
