@@ -42,7 +42,7 @@ public class SkypeImageCache
 			Trace.WriteLine(ex.Message);
 			images = new ZMSkypeImages();
 			// An exception thrown here is not caught and leaves Initialize.
-			ZMSkypeImages.SaveReportInfo(basePath, images);
+			ZMSkypeImages.SaveInfo(basePath, images);
 		}
 	}
 

@@ -28,7 +28,7 @@ namespace MelsatiaSkypePlugin
 			}
 		}
 
-		public static void SaveReportInfo(string folder, ZMSkypeImages images)
+		public static void SaveInfo(string folder, ZMSkypeImages images)
 		{
 			images.file = Path.Combine(folder, FileName);
 			images.Save();
